@@ -1,4 +1,3 @@
-// Does the engine's part: spawns the players and runs a frame per argument.
 using System.Reflection;
 using UnityEngine;
 
@@ -14,7 +13,7 @@ foreach (string arg in args)
     foreach (MonoBehaviour script in new MonoBehaviour[] { local, other, overHead })
         script.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, null);
 }
-Debug.Log(State(local) + ", " + State(other) + ", ui rotation " + overHead.transform.eulerAngles);
+Debug.Log($"{State(local)}, {State(other)}, ui rotation {overHead.transform.eulerAngles}");
 
 PlayerNetwork Spawn(bool isLocal, ulong id)
 {
@@ -23,4 +22,4 @@ PlayerNetwork Spawn(bool isLocal, ulong id)
     return player;
 }
 
-string State(PlayerNetwork player) => player.m_nickname + " ui " + player.uiOverHead.activeSelf + " cam " + player.cam.activeSelf;
+string State(PlayerNetwork player) => $"{player.m_nickname} {player.nicknameText.text} {player.scrollText.text} ui {player.uiOverHead.activeSelf} cam {player.cam.activeSelf}";

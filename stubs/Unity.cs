@@ -5,7 +5,7 @@ using System.Numerics;
 namespace UnityEngine
 {
     public class SerializeField : Attribute { }
-    public struct Vector2 { public float x, y; }
+    public struct Vector2 { public float y; }
     public struct Quaternion { public Vector3 eulerAngles; public static Quaternion Euler(Vector3 euler) => new() { eulerAngles = euler }; }
     public class Transform { public Quaternion rotation; public Vector3 eulerAngles => rotation.eulerAngles; }
     public class MonoBehaviour { public Transform transform = new(); }
@@ -29,11 +29,7 @@ namespace Unity.Netcode
         private T value;
         public Action<T, T> OnValueChanged;
         public NetworkVariable(T value, NetworkVariableReadPermission read, NetworkVariableWritePermission write) => this.value = value;
-        public T Value
-        {
-            get => value;
-            set { T previous = this.value; this.value = value; if (!Equals(previous, value)) OnValueChanged?.Invoke(previous, value); }
-        }
+        public T Value { get => value; set { T previous = this.value; this.value = value; if (!Equals(previous, value)) OnValueChanged?.Invoke(previous, value); } }
     }
 }
 

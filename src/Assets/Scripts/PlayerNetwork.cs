@@ -41,6 +41,8 @@ public class PlayerNetwork : NetworkBehaviour
             scrollText.text = health.Value.ToString();
             Debug.Log("[" + OwnerClientId + "]: " + health.Value);
         };
+        nicknameText.text = nickname.Value.ToString();
+        scrollText.text = health.Value.ToString();
     }
 
     void Update()

@@ -4,6 +4,6 @@ public class RotateTowardMainCamera : MonoBehaviour
 {
     void Update()
     {
-        this.transform.rotation = Quaternion.Euler(-Camera.main.transform.eulerAngles);
+        this.transform.rotation = Quaternion.Euler(Camera.main.transform.eulerAngles);
     }
 }
