@@ -50,9 +50,7 @@ public class PlayerNetwork : NetworkBehaviour
         m_nickname = nickname.Value.ToString();
         if (!IsLocalPlayer)
             return;
-        {
-            health.Value += (int)Input.mouseScrollDelta.y;
-        }
+        health.Value += (int)Input.mouseScrollDelta.y;
     }
 
     public void ChangeNickname(string newNickname)
